@@ -1,0 +1,22 @@
+using System.ComponentModel.DataAnnotations;
+using Tallabex.Core.Attributes;
+
+namespace Tallabex.GuestPortal.Events.Dtos;
+
+/// <summary>
+/// Dto Representing the Status Of a <see cref="HospitalityEventGraphData"/>
+/// </summary>
+public enum HospitalityEventStatus
+{
+    /// <summary>
+    /// Members have the implicit values 0 to 3, so NotSold is the default and reordering changes
+    /// the numbers.
+    /// </summary>
+    [Display(Name = "Not Sold")] NotSold,
+    [Display(Name = "Priority")] Priority,
+    [Display(Name = "Book Now")] BookNow,
+    /// <summary>
+    /// Shown to users as "Off Sale" although the member is Expired.
+    /// </summary>
+    [Display(Name = "Off Sale")] Expired
+}
