@@ -1,7 +1,4 @@
 using System.Collections.Concurrent;
-using Tallabex.Core.DocumentDataStorage;
-using Tallabex.Core.Extensions;
-using Tallabex.SearchProvider.Domain.Shared.Results;
 
 namespace Tallabex.GuestPortal;
 

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using Tallabex.Cms;
 using Tallabex.Cms.Posts;
-using Tallabex.Core.Attributes;
-using Tallabex.Core.Extensions;
 using Tallabex.AspNetCore.WebAssembly.ObjectMapping;
 using Tallabex.GuestPortal.Hospitality;
 

@@ -6,9 +6,8 @@ namespace Tallabex.GuestPortal.Events.Dtos;
 /// <summary>
 /// Filter entry for a competition, with the event categories it applies to.
 /// </summary>
-public record EventCompetitionFilterItemDto
+public partial record EventCompetitionFilterItemDto
 {
-    public int Id { get; init; }
     public string? Name { get; init; }
     public string? Description { get; init; }
     public string? Icon { get; init; }

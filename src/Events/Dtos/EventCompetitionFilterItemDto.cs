@@ -5,7 +5,7 @@ namespace Tallabex.GuestPortal.Events.Dtos;
 /// <summary>
 /// CategoryId ties a competition back to its event category.
 /// </summary>
-public record EventCompetitionFilterItemDto
+public partial record EventCompetitionFilterItemDto
 {
     public int Id { get; init; }
     public int CategoryId { get; init; }

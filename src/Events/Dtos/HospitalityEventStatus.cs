@@ -1,5 +1,4 @@
 using System.ComponentModel.DataAnnotations;
-using Tallabex.Core.Attributes;
 
 namespace Tallabex.GuestPortal.Events.Dtos;
 

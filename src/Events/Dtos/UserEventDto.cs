@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Tallabex.Cms.Posts;
 using Tallabex.Ordering.Events.Dtos;
 using Tallabex.Ordering.Hospitality;
-using Tallabex.Ordering.HospitalityPackage;
 
 namespace Tallabex.GuestPortal.Events.Dtos;
 

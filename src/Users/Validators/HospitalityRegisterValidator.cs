@@ -2,6 +2,7 @@ using FluentValidation;
 using FluentValidation.Validators;
 using Tallabex.GuestPortal.Users.Dtos;
 using Tallabex.GuestPortal.Validators;
+using Tallabex.Ordering;
 using Tallabex.Validators;
 
 namespace Tallabex.GuestPortal.Users.Validators;

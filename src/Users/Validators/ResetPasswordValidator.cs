@@ -2,7 +2,6 @@ using FluentValidation;
 using System;
 using System.Linq;
 using Tallabex.GuestPortal.Users.Dtos;
-using Tallabex.Ordering.Users;
 using Tallabex.Validators;
 
 namespace Tallabex.GuestPortal.Users.Validators
