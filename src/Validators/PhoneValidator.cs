@@ -20,7 +20,7 @@ namespace Tallabex.GuestPortal.Validators
         {
             // Counts digits only, ignoring spaces, parentheses and dashes: "(020) 794-6000" gives
             // 10.
-            int numDigits = new string(phoneNumber!.Where(Char.IsDigit).ToArray()).Length;
+            int numDigits = new string((phoneNumber ?? "").Where(Char.IsDigit).ToArray()).Length;
             // Only "+44" gets an exact count; every other code, including null, uses the 4 to 30
             // range.
             if (phoneCode == "+44")
@@ -36,7 +36,7 @@ namespace Tallabex.GuestPortal.Validators
             }
 
             var (isValid, errMsg) 
-                = CheckValidPhoneNumber(phoneNumber);
+                = CheckValidPhoneNumber(phoneNumber ?? "");
             if (!isValid)
             {
                 ctx.AddFailure(errMsg);

@@ -46,7 +46,7 @@ public class HospitalityRegisterValidator : BaseValidator<HospitalityRegisterDto
         .Matches(@"[\!\?\*\.]+").WithMessage("Your password must contain at least one special character (!? *.).");
         // The When condition covers both NotEmpty and Must, so the confirmation is not checked at
         // all while Password is null.
-        RuleFor(c => c.RePassword).NotEmpty().Must((m, p) => p.Equals(m.Password)).When((m) => m.Password != null).WithMessage("Password and confirmation password do not match.");
+        RuleFor(c => c.RePassword).NotEmpty().Must((m, p) => string.Equals(p, m.Password)).When((m) => m.Password != null).WithMessage("Password and confirmation password do not match.");
 
     }
 	

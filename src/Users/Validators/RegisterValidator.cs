@@ -17,7 +17,7 @@ namespace Tallabex.GuestPortal.Users.Validators
             // ApplyConditionTo.CurrentValidator limits the Password != null condition to NotEmpty.
             // The match check still runs either way.
             RuleFor(c => c.RePassword).NotEmpty().WithMessage(s => L["Required", "RePassword"]).When(m => m.Password != null, ApplyConditionTo.CurrentValidator)
-            .Must((RegisterDto m, string p) => p.Equals(m.Password)).WithMessage(s => L["The passwords do not match", "RePassword"]);
+            .Must((RegisterDto m, string p) => string.Equals(p, m.Password)).WithMessage(s => L["The passwords do not match", "RePassword"]);
 
         }
     }

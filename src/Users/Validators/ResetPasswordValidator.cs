@@ -22,13 +22,13 @@ namespace Tallabex.GuestPortal.Users.Validators
             // "Abc12!" has six characters and passes. Only ! ? * and . count as special
             // characters.
             RuleFor(p => p.Password).NotEmpty().WithMessage("Please create a password.").MinimumLength(6).WithMessage("Your password must be at least 6 characters.").MaximumLength(16).WithMessage("Your password must be less than 16 characters.")
-            .Must(u => !u.Any(x => char.IsWhiteSpace(x))).WithMessage("Your password must not contain spaces.")
+            .Must(u => u?.Any(x => char.IsWhiteSpace(x)) != true).WithMessage("Your password must not contain spaces.")
             .Matches("[A-Z]+").WithMessage("Your password must contain at least one uppercase letter.")
             .Matches("[a-z]+").WithMessage("Your password must contain at least one lowercase letter.")
             .Matches("[0-9]+").WithMessage("Your password must contain at least one number.")
             .Matches(@"[\!\?\*\.]+").WithMessage("Your password must contain at least one special character (!? *.).");
             RuleFor(c => c.RePassword).NotEmpty().WithMessage(s => L["Required"]).When(m => m.Password != null, ApplyConditionTo.CurrentValidator)
-            .Must((ResetPasswordDto m, string p) => p.Equals(m.Password)).WithMessage("The new password and confirmation password do not match.");
+            .Must((ResetPasswordDto m, string p) => string.Equals(p, m.Password)).WithMessage("The new password and confirmation password do not match.");
 
         }
     }
