@@ -174,7 +174,7 @@ public class AccountFormTests
     [InlineData(0, "code", false)]
     [InlineData(5, "code", true)]
     [InlineData(5, "", false)]
-    public void ResetPassword_IsValid_NeedsAGuidTokenOrAUserId(int? userId, string token, bool expected)
+    public void ResetPassword_IsValid_NeedsAGuidTokenOrAUserId(int? userId, string? token, bool expected)
     {
         Assert.Equal(expected, new ResetPasswordDto(userId, token).IsValid);
     }

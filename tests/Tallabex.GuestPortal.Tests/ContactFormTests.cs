@@ -78,7 +78,7 @@ public class ContactFormTests
     [InlineData("+1", "()0207946000", "Phone number cannot have empty parantheses.")]
     [InlineData("+1", "020-(794)6000", "Phone number can only contain digits, empty spaces and at most one set of parantheses and/or a dash appearing after the parantheses.")]
     [InlineData("+1", ")020(7946000", "Phone number can only contain digits, empty spaces and at most one set of parantheses and/or a dash appearing after the parantheses.")]
-    public void PhoneRules_ByCountryCodeAndSeparators(string code, string phone, string expected)
+    public void PhoneRules_ByCountryCodeAndSeparators(string code, string phone, string? expected)
     {
         var enquiry = Enquiry();
         enquiry.PhoneCode = code;
