@@ -186,7 +186,8 @@ namespace Tallabex.GuestPortal.Hospitality
         /// <summary>
         /// The cutoff is checked first, then the purchase dates from latest to earliest, so the
         /// furthest stage reached wins. A null date makes its comparison false, so that stage is
-        /// skipped. The dates are compared with UtcNow, so they must be given in UTC.
+        /// skipped. Before the view date the status is NotSold; with all four dates null it is
+        /// BookNow. The dates are compared with UtcNow, so they must be given in UTC.
         /// </summary>
         public HospitalityEventStatus GetHospitalityStatus(DateTime? availableForView, DateTime? availableForPriorityPurchase,
             DateTime? availableForPurchase, DateTime? hospitalityPackageSaleCutOff)
@@ -200,7 +201,7 @@ namespace Tallabex.GuestPortal.Hospitality
                 return HospitalityEventStatus.Priority;
             if (now >= availableForView)
                 return HospitalityEventStatus.NotSold;
-            return HospitalityEventStatus.BookNow;
+            return now < availableForView ? HospitalityEventStatus.NotSold : HospitalityEventStatus.BookNow;
         }
         
         public AccessibilityDto Accessibility { get; set; } = new AccessibilityDto();

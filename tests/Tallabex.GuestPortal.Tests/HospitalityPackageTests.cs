@@ -71,7 +71,7 @@ public class HospitalityPackageTests
     [InlineData(-4, -3, -2, 1, HospitalityEventStatus.BookNow)]
     [InlineData(-4, -3, 2, 3, HospitalityEventStatus.Priority)]
     [InlineData(-4, 1, 2, 3, HospitalityEventStatus.NotSold)]
-    [InlineData(1, 2, 3, 4, HospitalityEventStatus.BookNow)]
+    [InlineData(1, 2, 3, 4, HospitalityEventStatus.NotSold)]
     public void HospitalityStatus_FurthestStageReachedWins(int view, int priority, int purchase, int cutOff, HospitalityEventStatus expected)
     {
         var now = DateTime.UtcNow;
@@ -85,6 +85,9 @@ public class HospitalityPackageTests
             AvailableForPurchase = local.AddDays(purchase), HospitalityPackageSaleCutOff = local.AddDays(cutOff),
         };
         Assert.Equal(expected, upcoming.HospitalityStatus);
+
+        Assert.Equal(HospitalityEventStatus.BookNow, Package().GetHospitalityStatus(null, null, null, null));
+        Assert.Equal(HospitalityEventStatus.BookNow, new UpcomingEventDto().HospitalityStatus);
     }
 
     [Fact]

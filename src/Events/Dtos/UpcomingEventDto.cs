@@ -23,14 +23,14 @@ public class UpcomingEventDto : EventContentDto
         {
             var now = DateTime.Now;
             // Checks run from the latest window to the earliest, so the first boundary already
-            // passed wins. A null date never compares as passed, so with all four dates null the
-            // result is BookNow.
+            // passed wins. Before the view date the result is NotSold. A null date never compares,
+            // so with all four dates null the result is BookNow.
             if (now >= HospitalityPackageSaleCutOff)
                 return HospitalityEventStatus.Expired;
             else if (now >= AvailableForPurchase) return HospitalityEventStatus.BookNow;
             else if (now >= AvailableForPriorityPurchase) return HospitalityEventStatus.Priority;
             else if (now >= AvailableForView) return HospitalityEventStatus.NotSold;
-            else return HospitalityEventStatus.BookNow;
+            else return now < AvailableForView ? HospitalityEventStatus.NotSold : HospitalityEventStatus.BookNow;
         }
     }
 
