@@ -12,10 +12,10 @@ namespace Tallabex.GuestPortal.Events.Dtos;
 public class UserEventDto : EventDto
 {
     /// <summary>
-    /// Joins the four ids with no separator, for example order 12, stash 3, event 4 and package 5
-    /// give "12345".
+    /// Joins the four ids with a dash between them, for example order 12, stash 3, event 4 and
+    /// package 5 give "12-3-4-5".
     /// </summary>
-    public string InternalId => $"{OrderId}{StashId}{EventId}{PackageId}";
+    public string InternalId => $"{OrderId}-{StashId}-{EventId}-{PackageId}";
     public int OrderId { get; set; }
     public int StashId { get; set; }
     public int EventId { get; set; }
