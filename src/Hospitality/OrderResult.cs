@@ -5,24 +5,9 @@ namespace Tallabex.GuestPortal.Hospitality;
 /// </summary>
 public record OrderResult
 {
-    private readonly OrderStatusResult _status;
-    public OrderStatusResult Status
-    {
-        get => _status;
-        init => _status = value;
-    }
+    public OrderStatusResult Status { get; init; }
 
-    private readonly string _message;
-    public string Message
-    {
-        get => _message;
-        init => _message = value;
-    }
+    public string Message { get; init; }
 
-    private readonly int _orderId;
-    public int OrderId 
-    {         
-        get => _orderId;
-        init => _orderId = value;
-    }
+    public int OrderId { get; init; }
 }
