@@ -28,7 +28,6 @@ namespace Tallabex.GuestPortal.Hospitality
             destination.IsSoldOut = source.IsSoldOut;
             
             destination.PackagePost = source.PackagePost;
-            destination.PackagePost = source.PackagePost;
 
             // The destination shares the same list instances as the source, so changes made
             // through one are seen through the other.

@@ -34,7 +34,7 @@ namespace Tallabex.GuestPortal.Invitations.Validators
 
                 RuleFor(c => c.EventId)
                 .NotEmpty()
-                .WithMessage(s => "Please select event"); ;
+                .WithMessage(s => "Please select event");
             });
             
 
