@@ -125,8 +125,8 @@ namespace Tallabex.GuestPortal.Hospitality
                 // number of kids. CalculateNumberOfKids always returns at least 0, so Max never
                 // throws here. For example, 10 tickets with a ratio of 3 allows at most 2 kids, so
                 // the guest counts run from 8 to 10.
-                int min = (int)(numberOfTickets - CalculateNumberOfKids(numberOfTickets).Max())!;
-                int max = numberOfTickets!.Value;
+                int min = numberOfTickets.Value - CalculateNumberOfKids(numberOfTickets).Max();
+                int max = numberOfTickets.Value;
 
                 for (var i = min; i <= max; i++)
                     yield return i;
@@ -149,7 +149,7 @@ namespace Tallabex.GuestPortal.Hospitality
                 {
                     // Integer division sets the first upper bound. For example, 10 tickets with a
                     // ratio of 3 gives 3.
-                    var allowedConcessionSeats = numberOfTickets!.Value / concessionRatio;
+                    var allowedConcessionSeats = numberOfTickets.Value / concessionRatio;
 
                     maxNumberOfKids = MaxNumberOfKids(numberOfTickets.Value, allowedConcessionSeats);
                 }

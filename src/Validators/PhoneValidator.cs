@@ -20,7 +20,7 @@ namespace Tallabex.GuestPortal.Validators
         {
             // Counts digits only, ignoring spaces, parentheses and dashes: "(020) 794-6000" gives
             // 10.
-            int numDigits = new string((phoneNumber ?? "").Where(Char.IsDigit).ToArray()).Length;
+            int numDigits = (phoneNumber ?? "").Count(char.IsDigit);
             // Only "+44" gets an exact count; every other code, including null, uses the 4 to 30
             // range.
             if (phoneCode == "+44")
@@ -46,21 +46,21 @@ namespace Tallabex.GuestPortal.Validators
         /// <summary>
         /// Checks separators only; digit count is handled by the caller.
         /// </summary>
-        private static (bool isValid, string message) CheckValidPhoneNumber(string? textToCheck)
+        private static (bool isValid, string message) CheckValidPhoneNumber(string textToCheck)
         {
             // Only valid phone number chars are digits, parantheses, dashes, and blank spaces.
-            bool invalid = !textToCheck!.All(c => char.IsDigit(c) || c == '(' || c == ')' || c == '-' || char.IsWhiteSpace(c));
+            bool invalid = !textToCheck.All(c => char.IsDigit(c) || c == '(' || c == ')' || c == '-' || char.IsWhiteSpace(c));
             if (invalid)
             {
                 return (false, "Phone number can only contain digits, empty spaces and at most one set of parantheses and/or a dash appearing after the parantheses.");
             }
 
-            var parenLeftIndex = textToCheck!.IndexOf('(');
-            var parenRightIndex = textToCheck!.IndexOf(')');
-            var dashIndex = textToCheck!.IndexOf('-');
-            var numLeftParen = textToCheck!.Count(c => c == '(');
-            var numRightParen = textToCheck!.Count(c => c == ')');
-            var numDashes = textToCheck!.Count(c => c == '-');
+            var parenLeftIndex = textToCheck.IndexOf('(');
+            var parenRightIndex = textToCheck.IndexOf(')');
+            var dashIndex = textToCheck.IndexOf('-');
+            var numLeftParen = textToCheck.Count(c => c == '(');
+            var numRightParen = textToCheck.Count(c => c == ')');
+            var numDashes = textToCheck.Count(c => c == '-');
 
             // Cases:
             if ((numLeftParen > 1) || (numRightParen > 1) ||

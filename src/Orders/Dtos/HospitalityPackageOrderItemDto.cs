@@ -70,6 +70,6 @@ public class HospitalityPackageOrderItemDto
     public decimal GetQuantity()
     {
         // A suite always counts as one, whatever Quantity holds.
-        return IsSuite == true ? 1M : (decimal)Quantity;
+        return IsSuite ? 1M : (decimal)Quantity;
     }
 }
