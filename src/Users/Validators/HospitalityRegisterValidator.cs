@@ -24,12 +24,12 @@ public class HospitalityRegisterValidator : BaseValidator<HospitalityRegisterDto
             {
                 PhoneValidator.ValidatePhone(f, ctx.InstanceToValidate.PhoneCode, ctx);
             });
-        var ruleBuilderInitial = RuleFor(c => c.BirthDay).SetValidator(new DateValidator { ServiceProvider = this.ServiceProvider});
         // The full birth date must be at least 18 years before now, which is stricter than the
         // year-only bound in DateValidator. On a date in 2024, the year 2006 passes that bound,
         // but a birthday later in 2006 fails here. A date for which ToDate() returns null also
         // fails.
-        ruleBuilderInitial.Must((x) => { return x.ToDate() != null && x.ToDate() <= DateTime.Now.AddYears(-18); }).WithMessage(def => { return "You must be 18 years of age or older"; });
+        RuleFor(c => c.BirthDay).SetValidator(new DateValidator { ServiceProvider = this.ServiceProvider})
+            .Must((x) => { return x.ToDate() != null && x.ToDate() <= DateTime.Now.AddYears(-18); }).WithMessage(def => { return "You must be 18 years of age or older"; });
      
         RuleFor(c => c.Address1).NotEmpty().WithMessage("Address is required.").MaximumLength(64);
         // The pattern also matches an empty string, so NotEmpty is what makes the city required.
