@@ -109,10 +109,6 @@ namespace Tallabex.Ordering.Guests
     public enum GuestStatusEnum
     {
     }
-
-    public enum GuestTitle
-    {
-    }
 }
 
 namespace Tallabex.Ordering.Hospitality

@@ -1,5 +1,4 @@
 using Tallabex.Ordering.Guests;
-using TGuestTitle = Tallabex.Ordering.Guests.GuestTitle;
 
 namespace Tallabex.GuestPortal.Hospitality;
 

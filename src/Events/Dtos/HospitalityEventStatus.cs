@@ -3,7 +3,7 @@ using System.ComponentModel.DataAnnotations;
 namespace Tallabex.GuestPortal.Events.Dtos;
 
 /// <summary>
-/// Dto Representing the Status Of a <see cref="HospitalityEventGraphData"/>
+/// The sale status of a hospitality event or package.
 /// </summary>
 public enum HospitalityEventStatus
 {
