@@ -75,8 +75,8 @@ namespace Tallabex.GuestPortal.Validators
             {
                 return (false, "Phone number cannot start or end with a dash.");
             }
-            // Also true when neither parenthesis is present, since both indices are -1; the
-            // fallback message at the end is reached after this check.
+            // With no parentheses both indices are -1, so this is false and the number goes on to
+            // the check below.
             if ((parenLeftIndex + 1) == parenRightIndex)
             {
                 return (false, "Phone number cannot have empty parantheses.");
